@@ -55,6 +55,11 @@ namespace PrerequisiteCheck
     private System.Windows.Forms.Label KLiteLabel;
     #endregion
 
+    public Main()
+    {
+      InitializeComponent();
+    }
+
     #region Event Handlers
 
     /// <summary>
