@@ -249,9 +249,10 @@ namespace PrerequisiteCheck
             CodecPackLabel.Visible = false;
             CodecLinkLabel.Visible = false;
             CodecsPictureBox.Visible = false;
+            KLiteLabel.Visible = false;
+            KLiteLinkLabel.Visible = false;
+            KLitePictureBox.Visible = false;
             CardSupportLabel.Text = string.Empty;
-            // The KLite row is not hidden in this branch. It keeps whatever visibility the
-            // previous result left it with.
             AdjustFormHeight(SupportInfoLabelTitle);
           }
           break;
