@@ -21,6 +21,7 @@ namespace PrerequisiteCheck
     private const string NvidiaControlLink = "http://www.nvidia.com/Download/Scan.aspx?lang=en-us";
     private const string AmdDriverLink = "http://www2.ati.com/drivers/12-6_vista_win7_32-64_xcode.exe";
     private const string CodecLink = "http://www.codecguide.com/download_kl.htm";
+    private const string NexusLink = "http://developer.nvidia.com/nexus";
 
     #endregion
 
@@ -58,6 +59,9 @@ namespace PrerequisiteCheck
     public Main()
     {
       InitializeComponent();
+      CodecLinkLabel.Links.Add(0, AmdDriverLink.Length, AmdDriverLink);
+      KLiteLinkLabel.Links.Add(0, CodecLink.Length, CodecLink);
+      NexusLinkLabel.Links.Add(0, NexusLink.Length, NexusLink);
     }
 
     #region Event Handlers
