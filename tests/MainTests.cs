@@ -66,13 +66,15 @@ namespace PrerequisiteCheck.Tests
     /// <summary>Clicks the label's link; on Mono, Process.Start can't hand a URL to a browser and throws.</summary>
     private static void Click(LinkLabel label)
     {
-      try
+      Action click = () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+        .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+      if (Type.GetType("Mono.Runtime") != null)
       {
-        typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-          .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+        Assert.IsType<Win32Exception>(Assert.Throws<TargetInvocationException>(click).InnerException);
       }
-      catch (TargetInvocationException e) when (e.InnerException is Win32Exception && Type.GetType("Mono.Runtime") != null)
+      else
       {
+        click();
       }
     }
 
