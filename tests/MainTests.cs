@@ -123,6 +123,7 @@ namespace PrerequisiteCheck.Tests
       Assert.False(Field<Timer>(form, "timer1").Enabled);
       Assert.False(form.Visible);
     }
+
     [Fact]
     public void LinksCarryTheirAddresses()
     {
