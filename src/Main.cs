@@ -42,7 +42,7 @@ namespace PrerequisiteCheck
     private System.Windows.Forms.Label HeaderBackgroundLabel;
     private System.Windows.Forms.Button ButtonCancel;
     private System.Windows.Forms.Timer startupTimer;
-    private System.Windows.Forms.Timer timer1;
+    private System.Windows.Forms.Timer recheckTimer;
     private System.Windows.Forms.Label LabelTitle;
     private System.Windows.Forms.Label FooterBackgroundLabel;
     private System.Windows.Forms.LinkLabel NexusLinkLabel;
@@ -95,7 +95,7 @@ namespace PrerequisiteCheck
       // keeps the one-second poll running until the window closes or Cancel is pressed.
       if (m_CheckResult != checkResult)
       {
-        timer1.Stop();
+        recheckTimer.Stop();
         // The counter only counts ticks since the last restart and is not read anywhere else here.
         m_After_Sec = 0;
         ShowPrerequisiteCheckResult(checkResult);
@@ -106,7 +106,7 @@ namespace PrerequisiteCheck
     private void HandleButtonCancelOnClick(object sender, System.EventArgs e)
     {
       // Polling is stopped before exit so no tick fires while the application shuts down.
-      timer1.Stop();
+      recheckTimer.Stop();
       Application.Exit();
     }
 
@@ -130,7 +130,7 @@ namespace PrerequisiteCheck
     /// </summary>
     private void HandleLinkLabelOnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      timer1.Start();
+      recheckTimer.Start();
       // LinkData must be a string. A link added without data, or with a non-string, passes null to
       // Process.Start.
       Process.Start(e.Link.LinkData as string);
@@ -138,7 +138,7 @@ namespace PrerequisiteCheck
 
     private void HandleLinkLabelCodecOnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      timer1.Start();
+      recheckTimer.Start();
       Process.Start(e.Link.LinkData as string);
     }
 
@@ -149,7 +149,7 @@ namespace PrerequisiteCheck
 
     private void HandleLinkLabelAmdOnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      timer1.Start();
+      recheckTimer.Start();
       Process.Start(e.Link.LinkData as string);
     }
 
@@ -439,7 +439,7 @@ namespace PrerequisiteCheck
       this.HeaderBackgroundLabel = new System.Windows.Forms.Label();
       this.ButtonCancel = new System.Windows.Forms.Button();
       this.startupTimer = new System.Windows.Forms.Timer(this.components);
-      this.timer1 = new System.Windows.Forms.Timer(this.components);
+      this.recheckTimer = new System.Windows.Forms.Timer(this.components);
       this.LabelTitle = new System.Windows.Forms.Label();
       this.FooterBackgroundLabel = new System.Windows.Forms.Label();
       this.NexusLinkLabel = new System.Windows.Forms.LinkLabel();
@@ -506,10 +506,10 @@ namespace PrerequisiteCheck
       // 
       this.startupTimer.Tick += new System.EventHandler(this.HandleStartupTimerOnTick);
       // 
-      // timer1
+      // recheckTimer
       // 
-      this.timer1.Interval = 1000;
-      this.timer1.Tick += new System.EventHandler(this.HandleTimerOnTick);
+      this.recheckTimer.Interval = 1000;
+      this.recheckTimer.Tick += new System.EventHandler(this.HandleTimerOnTick);
       // 
       // LabelTitle
       // 

@@ -120,7 +120,7 @@ namespace PrerequisiteCheck.Tests
       Field<Button>(form, "ButtonCancel").PerformClick();
       Pump(() => !form.Visible, 2000);
 
-      Assert.False(Field<Timer>(form, "timer1").Enabled);
+      Assert.False(Field<Timer>(form, "recheckTimer").Enabled);
       Assert.False(form.Visible);
     }
 
@@ -145,7 +145,7 @@ namespace PrerequisiteCheck.Tests
       var form = Start("kGpu_CUDA=kNoDriverFound");
       Click(Field<LinkLabel>(form, link));
 
-      Assert.Equal(recheck, Field<Timer>(form, "timer1").Enabled);
+      Assert.Equal(recheck, Field<Timer>(form, "recheckTimer").Enabled);
     }
 
     [Theory]
@@ -155,7 +155,7 @@ namespace PrerequisiteCheck.Tests
     public void RecheckRedrawsAndStopsOnlyWhenResultChanges(string state, string link, string changed, bool running, string rows)
     {
       var form = Start(state);
-      var timer = Field<Timer>(form, "timer1");
+      var timer = Field<Timer>(form, "recheckTimer");
       Click(Field<LinkLabel>(form, link));
       File.WriteAllText(m_StateFile, changed);
       Pump(() => !timer.Enabled || Field<int>(form, "m_After_Sec") > 0, 3000);
