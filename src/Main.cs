@@ -30,7 +30,7 @@ namespace PrerequisiteCheck
     private VideoFileToIPOD_EXTERN.EGpuTranscoder m_SelectedTranscoderType;
     private SystemHelper.ETranscoderAvailability m_CheckResult;
 
-    private int m_After_Sec;
+    private int m_ElapsedSeconds;
     private int m_BaseFormHeight;
 
     private System.ComponentModel.IContainer components;
@@ -87,7 +87,7 @@ namespace PrerequisiteCheck
 
     private void HandleTimerOnTick(object sender, EventArgs e)
     {
-      m_After_Sec++;
+      m_ElapsedSeconds++;
       // Polls with the transcoder chosen at startup. A none result from CheckPrerequisites is
       // therefore re-checked as kGpu_None, not as CUDA or ATI.
       var checkResult = SystemHelper.GetTranscoderAvailability(m_SelectedTranscoderType);
@@ -97,7 +97,7 @@ namespace PrerequisiteCheck
       {
         recheckTimer.Stop();
         // The counter only counts ticks since the last restart and is not read anywhere else here.
-        m_After_Sec = 0;
+        m_ElapsedSeconds = 0;
         ShowPrerequisiteCheckResult(checkResult);
         m_CheckResult = checkResult;
       }

@@ -158,7 +158,7 @@ namespace PrerequisiteCheck.Tests
       var timer = Field<Timer>(form, "recheckTimer");
       Click(Field<LinkLabel>(form, link));
       File.WriteAllText(m_StateFile, changed);
-      Pump(() => !timer.Enabled || Field<int>(form, "m_After_Sec") > 0, 3000);
+      Pump(() => !timer.Enabled || Field<int>(form, "m_ElapsedSeconds") > 0, 3000);
 
       Assert.Equal(running, timer.Enabled);
       Assert.Equal(rows, VisibleRows(form));
