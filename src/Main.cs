@@ -228,24 +228,24 @@ namespace PrerequisiteCheck
           {
             // The shift nudges the warning icon by DPI: +1 above 96 DPI, -4 at 96 or below. This
             // compensates for the different title format chosen for each case.
-            int sep_top_shift;
+            int iconTopShift;
             if (dpiX > 96f)
             {
               SupportInfoLabelTitle.Text = string.Format(ResourceLoader.DecryptResourceString(894),
                 StringResources.GpuAccelerationNotSupported, StringResources.AccelerationNotAvailable);
-              sep_top_shift = 1;
+              iconTopShift = 1;
             }
             else
             {
               SupportInfoLabelTitle.Text = string.Format(ResourceLoader.DecryptResourceString(912),
                 StringResources.GpuAccelerationNotSupported, StringResources.AccelerationNotAvailable);
-              sep_top_shift = -4;
+              iconTopShift = -4;
             }
             SupportInfoPictureBox.Image = Properties.Resources.Warning;
             // Centers the icon vertically on the title. Example: an icon 32 high and a title 16
             // high give Top = title.Top - 8 + shift.
             SupportInfoPictureBox.Top = SupportInfoLabelTitle.Top
-              - (SupportInfoPictureBox.Height - SupportInfoLabelTitle.Height)/2 + sep_top_shift;
+              - (SupportInfoPictureBox.Height - SupportInfoLabelTitle.Height)/2 + iconTopShift;
 
             DriversLabel.Visible = false;
             DriversLinkLabel.Visible = false;
