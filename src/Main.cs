@@ -20,7 +20,7 @@ namespace PrerequisiteCheck
     private const string AmdDownloaderLink = "http://www2.ati.com/drivers/auto/amddriverdownloader.exe";
     private const string NvidiaControlLink = "http://www.nvidia.com/Download/Scan.aspx?lang=en-us";
     private const string AmdDriverLink = "http://www2.ati.com/drivers/12-6_vista_win7_32-64_xcode.exe";
-    private const string CodecLink = "http://www.codecguide.com/download_kl.htm";
+    private const string KLiteLink = "http://www.codecguide.com/download_kl.htm";
     private const string NexusLink = "http://developer.nvidia.com/nexus";
 
     #endregion
@@ -60,7 +60,7 @@ namespace PrerequisiteCheck
     {
       InitializeComponent();
       CodecLinkLabel.Links.Add(0, AmdDriverLink.Length, AmdDriverLink);
-      KLiteLinkLabel.Links.Add(0, CodecLink.Length, CodecLink);
+      KLiteLinkLabel.Links.Add(0, KLiteLink.Length, KLiteLink);
       NexusLinkLabel.Links.Add(0, NexusLink.Length, NexusLink);
     }
 
@@ -136,7 +136,7 @@ namespace PrerequisiteCheck
       Process.Start(e.Link.LinkData as string);
     }
 
-    private void HandleLinkLabelCodecOnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+    private void HandleLinkLabelKLiteOnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       recheckTimer.Start();
       Process.Start(e.Link.LinkData as string);
@@ -580,7 +580,7 @@ namespace PrerequisiteCheck
       this.KLiteLinkLabel.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(157)))), ((int)(((byte)(226)))));
       this.KLiteLinkLabel.Name = ResourceLoader.DecryptResourceString(2162);
       this.KLiteLinkLabel.TabStop = true;
-      this.KLiteLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HandleLinkLabelCodecOnLinkClicked);
+      this.KLiteLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HandleLinkLabelKLiteOnLinkClicked);
       // 
       // KLiteLabel
       // 
