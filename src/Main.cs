@@ -417,7 +417,7 @@ namespace PrerequisiteCheck
     {
       if (disposing)
       {
-        if ((null != components))
+        if (components != null)
         {
           components.Dispose();
         }
